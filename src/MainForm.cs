@@ -73,24 +73,24 @@ namespace Infragistics2007Issue
 			// process.
 			try
 			{
-			PersonInfo personInfoForm = new PersonInfo();
-			System.Data.DataTable tbl = new DataTable();
+				PersonInfo personInfoForm = new PersonInfo();
+				System.Data.DataTable tbl = new DataTable();
 			
-			tbl.Columns.Add("FirstName", System.Type.GetType("System.String"));
-			tbl.Columns.Add("DOB", System.Type.GetType("System.DateTime"));
-			tbl.Columns.Add("LastName", System.Type.GetType("System.String"));
-			System.Data.DataRow row = tbl.NewRow();
-			row["FirstName"] = "Alrilio";
-			row["LastName"] = "Vallara";
-			row["DOB"] = DateTime.Now;
-			tbl.Rows.Add(row);
+				tbl.Columns.Add("FirstName", System.Type.GetType("System.String"));
+				tbl.Columns.Add("DOB", System.Type.GetType("System.DateTime"));
+				tbl.Columns.Add("LastName", System.Type.GetType("System.String"));
+				System.Data.DataRow row = tbl.NewRow();
+				row["FirstName"] = "Alrilio";
+				row["LastName"] = "Vallara";
+				row["DOB"] = DateTime.Now;
+				tbl.Rows.Add(row);
 
-			// Binding happens before Application.Run, so the grid's layout event hides the columns
-			// once the grid exists.
-			personInfoForm.grdPersonInfo.DataSource = tbl;
-			// Runs a separate message loop, so this form lives on this thread and must only be
-			// touched from it.
-			Application.Run(personInfoForm);
+				// Binding happens before Application.Run, so the grid's layout event hides the columns
+				// once the grid exists.
+				personInfoForm.grdPersonInfo.DataSource = tbl;
+				// Runs a separate message loop, so this form lives on this thread and must only be
+				// touched from it.
+				Application.Run(personInfoForm);
 			}
 			catch(Exception ex)
 			{
